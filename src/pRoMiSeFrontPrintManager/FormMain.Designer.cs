@@ -499,6 +499,7 @@ namespace pRoMiSeFrontPrintManager
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "FormMain";
+            this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "pRoMiSe Front Print Manager";
             this.Load += new System.EventHandler(this.FormMain_Load);

@@ -53,6 +53,11 @@ namespace pRoMiSeFrontPrintManager
 
         private void FormMain_Load(object sender, EventArgs e)
         {
+            // Load runs once: Mono raises it again each time the window handle is recreated
+            // (ShowInTaskbar), which would start a second listener on the same port.
+            if (eventThread != null)
+                return;
+
             FileVersionInfo fi = FileVersionInfo.GetVersionInfo(Application.ExecutablePath);
 
             sbVersion.Text = "Version : " + fi.FileVersion;
@@ -76,6 +81,7 @@ namespace pRoMiSeFrontPrintManager
                 }
                 else
                 {
+                    bExit = true;
                     Application.Exit();
                     return;
                 }
@@ -200,7 +206,8 @@ namespace pRoMiSeFrontPrintManager
             // dispose of the icon properly; otherwise the 
             // icon will linger in the tray until the mouse 
             // is hovered over it.
-            NotifyIconx.Remove();
+            if (NotifyIconx != null)
+                NotifyIconx.Remove();
 
             if (PrintLib.conn != null)
             {
@@ -568,10 +575,21 @@ namespace pRoMiSeFrontPrintManager
         }
         private void timerRefreshPrint_Tick(object sender, EventArgs e)
         {
+            // Print the orders still waiting for this computer, as at start.
+            string szShowMessage = "";
+            posPrint.PrintJobOrderFromDBToPrinter(PrintLib.iComputerID.ToString(), ref szShowMessage);
 
+            timerRefreshPrint.Enabled = false;
         }
         private void CommandExitProgram()
         {
+            if (this.InvokeRequired)
+            {
+                // It's on a different thread, so use Invoke: the form closes on its own thread.
+                this.Invoke(new MethodInvoker(CommandExitProgram));
+                return;
+            }
+
             bExit = true;
             NotifyIconx.Remove();
             Application.Exit();
