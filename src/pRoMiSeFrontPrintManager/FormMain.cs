@@ -307,6 +307,9 @@ namespace pRoMiSeFrontPrintManager
             Opacity = 100;
             Show();
             WindowState = FormWindowState.Normal;
+            // Mono raises no Layout on this change, so WindowStateMonitor would not see the
+            // form leave Minimized and would miss the next Minimized.
+            PerformLayout();
             this.Focus();
             this.Activate();
         }
