@@ -25,6 +25,7 @@ namespace pRoMiSeFrontPrintManager.Tests
             using (App app = new App())
             {
                 App.Wait(() => App.Printed(1).Contains("2 x Waiting at start"));
+                new TcpClient("127.0.0.1", 6006).Close();
                 Assert.Equal("IP Server : 127.0.0.1", app.Get<RibbonLabel>("sbIPServer").Text);
                 Assert.Equal("Database : pRoMiSeFront", app.Get<RibbonLabel>("sbDatabase").Text);
                 Assert.Equal(1, PrintLib.iShopID);
@@ -69,10 +70,11 @@ namespace pRoMiSeFrontPrintManager.Tests
         {
             TcpListener kds = new TcpListener(IPAddress.Loopback, 5050);
             kds.Start();
-            Db.Sql("INSERT INTO KDS_RefreshDisplayData VALUES (1, '127.0.0.1', 0, NOW()), (2, '127.0.0.1', 1, NOW()), (3, '127.0.0.1', 0, NOW() - INTERVAL 1 DAY)");
+            Db.Sql("INSERT INTO KDS_RefreshDisplayData VALUES (1, '127.0.0.1', 0, NOW()), (2, '127.0.0.2', 1, NOW()), (3, '127.0.0.1', 0, NOW() - INTERVAL 1 DAY)");
             using (App app = new App())
             {
                 App.Send("201");
+                App.Wait(() => kds.Pending());
                 using (StreamReader reader = new StreamReader(kds.AcceptTcpClient().GetStream()))
                     Assert.Equal("100|1|2|", reader.ReadLine());
                 App.Wait(() => Db.Count("SELECT COUNT(*) FROM KDS_RefreshDisplayData") == 1);
@@ -96,6 +98,7 @@ namespace pRoMiSeFrontPrintManager.Tests
             using (App app = new App())
             {
                 App.Wait(() => app.Get<object>("posPrint") != null && !app.Form.Visible);
+                Assert.True(app.Get<NotifyIconExtension.NotifyIconEx>("NotifyIconx").Visible);
                 NotifyIcon icon = (NotifyIcon)typeof(NotifyIconExtension.NotifyIconEx).GetField("notifyIcon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.Get<object>("NotifyIconx"));
                 app.Do(() => typeof(NotifyIcon).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(icon, new object[] { EventArgs.Empty }));
                 App.Wait(() => app.Form.Visible);
