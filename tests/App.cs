@@ -118,7 +118,7 @@ namespace pRoMiSeFrontPrintManager.Tests
 
         public static void Order(int iTransID, int iComputerID, string szProduct, int iPrinted = 0)
         {
-            Sql("INSERT INTO OrderDetail VALUES (@p0, @p1, 1, @p2, 2, @p3)", iTransID, iComputerID, szProduct, iPrinted);
+            Sql("INSERT INTO OrderDetail VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", iTransID, iComputerID, 1, szProduct, 2, iPrinted);
         }
 
         public static long Count(string szSql)

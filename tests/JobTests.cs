@@ -46,7 +46,7 @@ namespace pRoMiSeFrontPrintManager.Tests
         [Fact]
         public void PrintOrderPrintsAddsRowAndHandsOnToKds()
         {
-            Db.Sql("INSERT INTO KDS_Display VALUES (1, '127.0.0.1', 0), (2, '127.0.0.2', 1)");
+            Db.Sql("INSERT INTO KDS_Display VALUES (@p0, @p1, @p2), (@p3, @p4, @p5)", 1, "127.0.0.1", 0, 2, "127.0.0.2", 1);
             using (App app = new App())
             {
                 Db.Order(5, 1, "Green curry");
@@ -70,7 +70,8 @@ namespace pRoMiSeFrontPrintManager.Tests
         {
             TcpListener kds = new TcpListener(IPAddress.Loopback, 5050);
             kds.Start();
-            Db.Sql("INSERT INTO KDS_RefreshDisplayData VALUES (1, '127.0.0.1', 0, NOW()), (2, '127.0.0.2', 1, NOW()), (3, '127.0.0.1', 0, NOW() - INTERVAL 1 DAY)");
+            Db.Sql("INSERT INTO KDS_RefreshDisplayData VALUES (@p0, @p1, @p2, NOW()), (@p3, @p4, @p5, NOW()), (@p6, @p1, @p2, @p7)",
+                1, "127.0.0.1", 0, 2, "127.0.0.2", 1, 3, DateTime.Now.AddDays(-1));
             using (App app = new App())
             {
                 App.Send("201");
