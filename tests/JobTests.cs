@@ -122,7 +122,7 @@ namespace pRoMiSeFrontPrintManager.Tests
                 string szLog = Path.Combine(App.szDir, "Log", "PrintLog_" + DateTime.Today.ToString("yyyyMMdd") + ".log");
                 App.Wait(() => File.Exists(szLog) && File.ReadAllText(szLog).Contains("Message : 999|1"));
                 Assert.Empty(app.Get<TableModel>("tmlPrintData").Rows);
-                App.Wait(() => app.Get<Label>("txtDate").Text == DateTime.Now.ToString("dd/MM/yyyy")
+                App.Wait(() => app.Get<Label>("txtDate").Text == DateTime.Now.ToString("dd'/'MM'/'yyyy")
                     && app.Get<Label>("txtClock").Text == DateTime.Now.ToString("HH:mm"));
             }
         }
