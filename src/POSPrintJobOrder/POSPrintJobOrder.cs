@@ -26,15 +26,19 @@ namespace POSPrintJobOrder
             this.szPrinterPath = szFileConfig.Substring(0, szFileConfig.LastIndexOf('\\')) + @"\Printer\";
         }
 
+        private MySqlCommand Command(string szSql, int iTransID, int iComputerID)
+        {
+            MySqlCommand cmd = new MySqlCommand(szSql, conn);
+            cmd.Parameters.AddWithValue("@TransID", iTransID);
+            cmd.Parameters.AddWithValue("@ComputerID", iComputerID);
+            return cmd;
+        }
+
         private DataTable List(string szSql, int iTransID, int iComputerID)
         {
             DataTable dt = new DataTable();
-            using (MySqlCommand cmd = new MySqlCommand(szSql, conn))
-            {
-                cmd.Parameters.AddWithValue("@TransID", iTransID);
-                cmd.Parameters.AddWithValue("@ComputerID", iComputerID);
+            using (MySqlCommand cmd = Command(szSql, iTransID, iComputerID))
                 new MySqlDataAdapter(cmd).Fill(dt);
-            }
             return dt;
         }
 
@@ -63,11 +67,10 @@ namespace POSPrintJobOrder
                 Directory.CreateDirectory(szPrinterPath);
                 File.AppendAllText(szPrinterPath + "Order_" + iComputerID + "_" + iTransID + ".txt", sbJob.ToString());
 
-                using (MySqlCommand cmd = new MySqlCommand("UPDATE OrderDetail SET IsPrinted=1 " +
-                    "WHERE TransactionID=@TransID AND ComputerID=@ComputerID AND OrderLineID<=@LineID AND IsPrinted=0", conn))
+                using (MySqlCommand cmd = Command("UPDATE OrderDetail SET IsPrinted=1 " +
+                    "WHERE TransactionID=@TransID AND ComputerID=@ComputerID AND OrderLineID<=@LineID AND IsPrinted=0",
+                    iTransID, iComputerID))
                 {
-                    cmd.Parameters.AddWithValue("@TransID", iTransID);
-                    cmd.Parameters.AddWithValue("@ComputerID", iComputerID);
                     cmd.Parameters.AddWithValue("@LineID", dtOrder.Rows[dtOrder.Rows.Count - 1]["OrderLineID"]);
                     cmd.ExecuteNonQuery();
                 }
