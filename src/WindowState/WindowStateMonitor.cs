@@ -54,11 +54,20 @@ namespace WindowState
 		{
 			get
 			{
-				return (Form)form.Target;
+				return form == null ? null : (Form)form.Target;
 			}
 			set
 			{
+				// A hooked monitor moves its layout handler to the new form, with its state as baseline.
+				if (this.hooked && this.Form != null)
+				{
+					this.Form.Layout -= new LayoutEventHandler(OnLayout);
+				}
 				form = new WeakReference(value);
+				if (this.hooked && value != null)
+				{
+					this.Hook();
+				}
 			}
 		}
 
