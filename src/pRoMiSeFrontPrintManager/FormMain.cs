@@ -390,6 +390,11 @@ namespace pRoMiSeFrontPrintManager
                     LogInfo.WriteLogInfo("ThreadEventPrintServer Error : " + ex.ToString());
                     MessageBox.Show("Warning!...ThreadEventPrintServer error.\r\n\r\n" + ex);
                 }
+                finally
+                {
+                    if (tSock != null)
+                        tSock.Close();
+                }
             }
         }
 
@@ -634,10 +639,11 @@ namespace pRoMiSeFrontPrintManager
 
             LogInfo.WriteLogInfo("+ Send Message to KDS : " + szMessage + " to IP : " + szIPAddress);
 
+            TcpClient tcpClient2 = new System.Net.Sockets.TcpClient();
+
             try
             {
                 IPAddress ipServer = null;
-                TcpClient tcpClient2 = new System.Net.Sockets.TcpClient();
 
                 ipServer = IPAddress.Parse(szIPAddress);
 
@@ -660,6 +666,7 @@ namespace pRoMiSeFrontPrintManager
             }
             catch (Exception ex)
             {
+                tcpClient2.Close();
                 LogInfo.WriteLogInfo("- Error : Send Message to KDS = " + szMessage);
                 LogInfo.WriteLogInfo("- Error : " + ex);
             }
