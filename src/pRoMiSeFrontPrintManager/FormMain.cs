@@ -108,7 +108,12 @@ namespace pRoMiSeFrontPrintManager
                 NotifyIconx.DoubleClick += new EventHandler(notifyIcon_DoubleClick);
             }
 
-            LoadPrintJobLib();
+            if (!LoadPrintJobLib())
+            {
+                bExit = true;
+                Application.Exit();
+                return;
+            }
 
             eventThread = new Thread(new ThreadStart(ThreadEventPrintServer));
             eventThread.Priority = ThreadPriority.AboveNormal;
