@@ -126,7 +126,7 @@ namespace pRoMiSeFrontPrintManager
             this.Opacity = 0;
             WindowState = FormWindowState.Minimized;
             ShowInTaskbar = false;
-            NotifyIconx.ShowBalloon("pRoMiSeFrontPrintManager", "pRoMiSeFrontPrintManager is still running and hide at tray bar", NotifyIconEx.NotifyInfoFlags.Info, CMD_PRINTORDER);
+            NotifyIconx.ShowBalloon("pRoMiSeFrontPrintManager", "pRoMiSeFrontPrintManager is still running and hide at tray bar", NotifyIconEx.NotifyInfoFlags.Info, 100);
             #endregion
 
             #region Print data from database
@@ -240,17 +240,17 @@ namespace pRoMiSeFrontPrintManager
             TextColumn tcNumTable = new TextColumn("#", 35);
                 tcNumTable.Editable = false;
 
-            TextColumn tcCommand = new TextColumn("Command", CMD_PRINTORDER);
+            TextColumn tcCommand = new TextColumn("Command", 100);
                 tcCommand.Editable = false;
 
             TextColumn tcCmdTime = new TextColumn("Cmd. Time", 80);
                 tcCmdTime.Editable = false;
                 tcCmdTime.Alignment = ColumnAlignment.Center;
 
-            TextColumn tcStaffOrder = new TextColumn("Staff Order", CMD_PRINTORDER);
+            TextColumn tcStaffOrder = new TextColumn("Staff Order", 100);
                 tcStaffOrder.Editable = false;
 
-            TextColumn tcCompOrder = new TextColumn("Comp Order", CMD_PRINTORDER);
+            TextColumn tcCompOrder = new TextColumn("Comp Order", 100);
                 tcCompOrder.Editable = false;
                 tcCompOrder.Alignment = ColumnAlignment.Center;
 
@@ -259,7 +259,7 @@ namespace pRoMiSeFrontPrintManager
                 tcTable.Alignment = ColumnAlignment.Center;
 
             TextColumn tcResult = new TextColumn("Result", (tblPrintData.Width - 
-                20 - 35 - CMD_PRINTORDER - 80 - CMD_PRINTORDER - CMD_PRINTORDER - 60 - 25));
+                20 - 35 - 100 - 80 - 100 - 100 - 60 - 25));
                 tcResult.Editable = false;
 
             TextColumn tcHideCommand = new TextColumn("Command", 10);
@@ -302,7 +302,7 @@ namespace pRoMiSeFrontPrintManager
             this.Opacity = 0;
             this.ShowInTaskbar = false;
             this.Hide();
-            NotifyIconx.ShowBalloon("pRoMiSeFrontPrintManager", "pRoMiSeFrontPrintManager is still running and hide at tray bar", NotifyIconEx.NotifyInfoFlags.Info, CMD_PRINTORDER);
+            NotifyIconx.ShowBalloon("pRoMiSeFrontPrintManager", "pRoMiSeFrontPrintManager is still running and hide at tray bar", NotifyIconEx.NotifyInfoFlags.Info, 100);
         }
 
         private void notifyIcon_DoubleClick(object Sender, EventArgs e)
