@@ -349,10 +349,10 @@ namespace pRoMiSeFrontPrintManager
 
         private void timer1Sec_Tick(object sender, EventArgs e)
         {
-            DateTime paresent = DateTime.Now;
+            DateTime present = DateTime.Now;
 
-            this.txtClock.Text = paresent.Hour.ToString("00") + ":" + paresent.Minute.ToString("00");
-            txtDate.Text = paresent.Day.ToString("00") + "/" + paresent.Month.ToString("00") + "/" + paresent.Year;
+            this.txtClock.Text = present.Hour.ToString("00") + ":" + present.Minute.ToString("00");
+            txtDate.Text = present.Day.ToString("00") + "/" + present.Month.ToString("00") + "/" + present.Year;
             
         }
 
@@ -644,7 +644,7 @@ namespace pRoMiSeFrontPrintManager
 
             LogInfo.WriteLogInfo("+ Send Message to KDS : " + szMessage + " to IP : " + szIPAddress);
 
-            TcpClient tcpClient2 = new System.Net.Sockets.TcpClient();
+            TcpClient tcpClient = new System.Net.Sockets.TcpClient();
 
             try
             {
@@ -652,13 +652,13 @@ namespace pRoMiSeFrontPrintManager
 
                 ipServer = IPAddress.Parse(szIPAddress);
 
-                tcpClient2.Connect(new IPEndPoint(ipServer, PrintLib.iKdsPort));
+                tcpClient.Connect(new IPEndPoint(ipServer, PrintLib.iKdsPort));
 
-                System.Net.Sockets.NetworkStream serverStream2 = tcpClient2.GetStream();
+                System.Net.Sockets.NetworkStream serverStream = tcpClient.GetStream();
 
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(serverStream2);
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(serverStream);
 
-                if (serverStream2.CanWrite)
+                if (serverStream.CanWrite)
                 {
                     sw.WriteLine(szMessage);
                     sw.Flush();
@@ -666,12 +666,12 @@ namespace pRoMiSeFrontPrintManager
                 }
 
                 sw.Close();
-                serverStream2.Close();
-                tcpClient2.Close();
+                serverStream.Close();
+                tcpClient.Close();
             }
             catch (Exception ex)
             {
-                tcpClient2.Close();
+                tcpClient.Close();
                 LogInfo.WriteLogInfo("- Error : Send Message to KDS = " + szMessage);
                 LogInfo.WriteLogInfo("- Error : " + ex);
             }
