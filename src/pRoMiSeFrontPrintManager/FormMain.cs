@@ -146,7 +146,7 @@ namespace pRoMiSeFrontPrintManager
             PrintLib.szFileConfig = (szFilePath + @"\pRoMiSeFrontRes.xml");
             
             // Set Current Directory To Code Directory
-            System.Environment.CurrentDirectory = szFilePath;
+            Environment.CurrentDirectory = szFilePath;
 
             // Set File Name For Load Parameter
             PrintLib.xProfile.Name = PrintLib.szFileConfig;
@@ -297,7 +297,7 @@ namespace pRoMiSeFrontPrintManager
             //hide Form
             this.Opacity = 1;
             for (float i = 10; i > 0; i--)
-                this.Opacity = (double)(i / 10);
+                this.Opacity = i / 10;
 
             this.Opacity = 0;
             this.ShowInTaskbar = false;
@@ -309,7 +309,7 @@ namespace pRoMiSeFrontPrintManager
         {
             //show Form
             ShowInTaskbar = true;
-            Opacity = 100;
+            Opacity = 1;
             Show();
             WindowState = FormWindowState.Normal;
             // Mono raises no Layout on this change, so WindowStateMonitor would not see the
@@ -323,9 +323,7 @@ namespace pRoMiSeFrontPrintManager
         {
             try
             {
-                string szFilePath;
-
-                szFilePath = Path.GetDirectoryName(Application.ExecutablePath);
+                string szFilePath = Path.GetDirectoryName(Application.ExecutablePath);
 
                 PrintLib.szFileConfig = (szFilePath + @"\pRoMiSeFrontRes.xml");
 
@@ -363,7 +361,7 @@ namespace pRoMiSeFrontPrintManager
         {
             byte[] msgRecv = new byte[1024];
 
-            netServer = new TcpListener(new IPAddress(0), PrintLib.iDefaultPort);
+            netServer = new TcpListener(IPAddress.Any, PrintLib.iDefaultPort);
             netServer.Start();
 
             while (true)
@@ -462,7 +460,7 @@ namespace pRoMiSeFrontPrintManager
                     Row row = new Row();
 
                     Cell[] cells = new Cell[tblPrintData.ColumnCount];
-                        cells[0] = new Cell("", (Image)imgList.Images[2]);
+                        cells[0] = new Cell("", imgList.Images[2]);
                         cells[1] = new Cell(Convert.ToString(tmlPrintData.Rows.Count + 1) + ".");
                         cells[2] = new Cell("Print Order");
                         cells[3] = new Cell(DateTime.Now.ToLongTimeString());
@@ -554,7 +552,7 @@ namespace pRoMiSeFrontPrintManager
                     Row row = new Row();
 
                     Cell[] cells = new Cell[tblPrintData.ColumnCount];
-                    cells[0] = new Cell("", (Image)imgList.Images[2]);
+                    cells[0] = new Cell("", imgList.Images[2]);
                     cells[1] = new Cell(Convert.ToString(tmlPrintData.Rows.Count + 1) + ".");
                     cells[2] = new Cell("Print Order");
                     cells[3] = new Cell(DateTime.Now.ToLongTimeString());
@@ -644,25 +642,23 @@ namespace pRoMiSeFrontPrintManager
 
             LogInfo.WriteLogInfo("+ Send Message to KDS : " + szMessage + " to IP : " + szIPAddress);
 
-            TcpClient tcpClient = new System.Net.Sockets.TcpClient();
+            TcpClient tcpClient = new TcpClient();
 
             try
             {
-                IPAddress ipServer = null;
-
-                ipServer = IPAddress.Parse(szIPAddress);
+                IPAddress ipServer = IPAddress.Parse(szIPAddress);
 
                 tcpClient.Connect(new IPEndPoint(ipServer, PrintLib.iKdsPort));
 
-                System.Net.Sockets.NetworkStream serverStream = tcpClient.GetStream();
+                NetworkStream serverStream = tcpClient.GetStream();
 
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(serverStream);
+                StreamWriter sw = new StreamWriter(serverStream);
 
                 if (serverStream.CanWrite)
                 {
                     sw.WriteLine(szMessage);
                     sw.Flush();
-                    System.Threading.Thread.Sleep(100);
+                    Thread.Sleep(100);
                 }
 
                 sw.Close();
