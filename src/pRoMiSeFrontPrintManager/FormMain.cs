@@ -76,10 +76,7 @@ namespace pRoMiSeFrontPrintManager
                     "< Error connect dabase >", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning) == DialogResult.No);
 
-                if (!bRet)
-                {
-                }
-                else
+                if (bRet)
                 {
                     bExit = true;
                     Application.Exit();
@@ -622,7 +619,7 @@ namespace pRoMiSeFrontPrintManager
                 }
             }
 
-            // Detele after end data send.
+            // Delete after the data is sent.
             szSqlKds = "DELETE FROM KDS_RefreshDisplayData WHERE DATE(InsertDate)=" + PrintLib.FormatDate(DateTime.Today);
             PrintLib.dbFunc.sqlExecute(szSqlKds, PrintLib.conn);
         }
